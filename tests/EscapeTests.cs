@@ -47,10 +47,7 @@ public class EscapeTests
         TakeWith(450f, 600f, 300f, 700f);                 // the camera in the dustbox
         Use(1, 300f, 600f);                               // the blue door
         Play.Tap(300f, 700f);                             // the robot
-        foreach (float x in new[] { 200f, 400f, 200f, 200f, 400f, 200f, 200f, 400f })
-        {
-            Play.Tap(x, 800f);
-        }
+        Play.TapAlong(800f, 200f, 400f, 200f, 200f, 400f, 200f, 200f, 400f);
         Play.Wait(2f);
         TakeWith(300f, 630f, 300f, 630f);                 // the orange key from its mouth
         Turn("GoRight", 1);
@@ -67,10 +64,7 @@ public class EscapeTests
         Play.Press("Return");
         Turn("GoRight", 2);                               // the fruits fall
         Play.Tap(300f, 600f);                             // 2W: the cups
-        foreach (float x in new[] { 500f, 300f, 500f, 100f, 500f, 300f, 500f, 500f })
-        {
-            Play.Tap(x, 640f);
-        }
+        Play.TapAlong(640f, 500f, 300f, 500f, 100f, 500f, 300f, 500f, 500f);
         Play.Tap(300f, 700f);                             // reading the note gives NOTE2
         Play.Press("Return");
         Play.Press("Return");
@@ -84,14 +78,7 @@ public class EscapeTests
         Play.Press("Return");
         Turn("GoLeft", 1);
         Play.Tap(375f, 520f);                             // 2E: the drawer code
-        int[] code = { 8, 1, 7, 4 };
-        for (int wheel = 0; wheel < 4; wheel++)
-        {
-            for (int i = 0; i < code[wheel]; i++)
-            {
-                Play.Tap(350f, 815f - 110f * wheel);
-            }
-        }
+        Play.Dial(8, 1, 7, 4);
         Play.Tap(350f, 945f);
         Play.Wait(2f);
         Play.Tap(300f, 700f);                             // the head

@@ -77,6 +77,31 @@ public static class Play
     }
 
     /// <summary>
+    /// Taps at each x in turn along the line y, as the robot's eyes and the cups take them.
+    /// </summary>
+    public static void TapAlong(float y, params float[] xs)
+    {
+        foreach (float x in xs)
+        {
+            Tap(x, y);
+        }
+    }
+
+    /// <summary>
+    /// Turns the drawer's four number wheels to the code, one tap a step.
+    /// </summary>
+    public static void Dial(params int[] code)
+    {
+        for (int wheel = 0; wheel < code.Length; wheel++)
+        {
+            for (int i = 0; i < code[wheel]; i++)
+            {
+                Tap(350f, 815f - 110f * wheel);
+            }
+        }
+    }
+
+    /// <summary>
     /// Puts each named item in the player's hands, as picking it up does.
     /// </summary>
     public static void Give(params string[] items)

@@ -132,10 +132,7 @@ public class RoomTests
         game.SetScene();
         Play.Tap(300f, 630f);
         Assert.Null(Play.Shows("ItemBoxImage1"));
-        foreach (float x in new[] { 200f, 400f, 200f, 200f, 400f, 200f, 200f })
-        {
-            Play.Tap(x, 800f);
-        }
+        Play.TapAlong(800f, 200f, 400f, 200f, 200f, 400f, 200f, 200f);
         Assert.False(game.robotGadget);
         Play.Tap(400f, 800f);
         Play.Wait(2f);
@@ -151,16 +148,10 @@ public class RoomTests
         GameController game = Play.NewGame();
         game.sceneName = "DESK";
         float[] order = { 500f, 300f, 500f, 100f, 500f, 300f, 500f };
-        foreach (float x in order)
-        {
-            Play.Tap(x, 640f);
-        }
+        Play.TapAlong(640f, order);
         Assert.False(game.cupGadget);
         game.fruitsGadget = true;
-        foreach (float x in order)
-        {
-            Play.Tap(x, 640f);
-        }
+        Play.TapAlong(640f, order);
         Assert.True(game.cupGadget);
         Assert.Equal("CloseUp/DESK_NOTE", Play.Shows("BaseLayer"));
         Play.Tap(500f, 640f);
@@ -175,15 +166,7 @@ public class RoomTests
         Play.Tap(350f, 945f);
         Play.Wait(2f);
         Assert.True(game.drawerLock);
-        float[] wheels = { 815f, 705f, 595f, 475f };
-        int[] code = { 8, 1, 7, 4 };
-        for (int wheel = 0; wheel < 4; wheel++)
-        {
-            for (int i = 0; i < code[wheel]; i++)
-            {
-                Play.Tap(350f, wheels[wheel]);
-            }
-        }
+        Play.Dial(8, 1, 7, 4);
         Assert.Equal("CloseUp/NUM3_7", Play.Shows("OverLay3"));
         Play.Tap(350f, 945f);
         Play.Wait(2f);
