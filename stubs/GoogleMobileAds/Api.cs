@@ -61,10 +61,7 @@ namespace GoogleMobileAds.Api
             }
             loaded = false;
             Engine.Report("ad interstitial " + adUnitId);
-            if (OnAdClosed != null)
-            {
-                OnAdClosed(this, EventArgs.Empty);
-            }
+            OnAdClosed?.Invoke(this, EventArgs.Empty);
         }
 
         public void Destroy()

@@ -15,9 +15,11 @@ public static class Maio
     public static event Action<string, bool> OnChangedCanShow;
     public static event Action<string> OnStartAd;
     public static event Action<string, int, bool, string> OnFinishedAd;
-    public static event Action<string> OnClickedAd;
     public static event Action<string> OnClosedAd;
+#pragma warning disable CS0067 // a click or a failure never happens here
+    public static event Action<string> OnClickedAd;
     public static event Action<string, string> OnFailed;
+#pragma warning restore CS0067
 
     public static void Start(string mediaId)
     {
