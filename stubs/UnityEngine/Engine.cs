@@ -180,7 +180,7 @@ namespace UnityEngine
             return lines;
         }
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
+        internal static Coroutine StartCoroutine(IEnumerator routine)
         {
             Coroutine coroutine = new Coroutine { routine = routine };
             coroutines.Add(coroutine);

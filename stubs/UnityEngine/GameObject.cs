@@ -47,7 +47,7 @@ namespace UnityEngine
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
-            return Engine.StartCoroutine(this, routine);
+            return Engine.StartCoroutine(routine);
         }
     }
 
