@@ -439,7 +439,7 @@ public class GameController : MonoBehaviour
         string adUnitId = "unexpected_platform";
 #endif
 
-        if (is_close_interstitial)
+        if (interstitial != null)
         {
             interstitial.Destroy();
         }
@@ -2688,7 +2688,7 @@ public class GameController : MonoBehaviour
     {
         SwitchButtons(false);
         Vector3 pos = endScene.transform.position;
-        while (pos.y <= -20f)
+        while (pos.y < -20f)
         {
             yield return new WaitForSeconds(Time.deltaTime);
             pos.y += 200f * Time.deltaTime;
@@ -3372,7 +3372,7 @@ public class GameController : MonoBehaviour
 
         if (CheckTouchPos(windowClosePos))
         {
-            if (informationStatus != TIPS_SELECT)
+            if (informationStatus != TIPS)
             {
                 searchSound.Play();
                 if (!endFlag)
