@@ -504,12 +504,12 @@ public class GameController : MonoBehaviour
 
         sceneLook = false;
 
-        if (GetItemStatus("COIN") != 0 && redDoorOpen)
+        if (GetItemStatus("COIN") != ORIGIN && redDoorOpen)
         {
             redDoorOpen = false;
         }
 
-        if (GetItemStatus("SUPPLI") == 9 && !fruitsGadget)
+        if (GetItemStatus("SUPPLI") == DISPOSED && !fruitsGadget)
         {
             fruitsGadget = true;
             SaveData();
@@ -547,12 +547,12 @@ public class GameController : MonoBehaviour
         }
 
         sceneLook = false;
-        if (GetItemStatus("COIN") != 0 && redDoorOpen)
+        if (GetItemStatus("COIN") != ORIGIN && redDoorOpen)
         {
             redDoorOpen = false;
         }
 
-        if (GetItemStatus("SUPPLI") == 9 && !fruitsGadget)
+        if (GetItemStatus("SUPPLI") == DISPOSED && !fruitsGadget)
         {
             fruitsGadget = true;
             SaveData();
@@ -686,7 +686,7 @@ public class GameController : MonoBehaviour
                 {
                     if (footGadget)
                     {
-                        if (GetItemStatus("FOOT") == 0)
+                        if (GetItemStatus("FOOT") == ORIGIN)
                         {
                             if (sceneLook)
                             {
@@ -766,7 +766,7 @@ public class GameController : MonoBehaviour
                 }
                 else
                 {
-                    if (GetItemStatus("COIN") == 0)
+                    if (GetItemStatus("COIN") == ORIGIN)
                     {
                         baseStr = "1W_COIN";
                     }
@@ -785,7 +785,7 @@ public class GameController : MonoBehaviour
             {
                 if (barrelGadget)
                 {
-                    if (GetItemStatus("PURPLEKEY") == 0)
+                    if (GetItemStatus("PURPLEKEY") == ORIGIN)
                     {
                         baseStr = "2N_BREAK_KEY";
                     }
@@ -796,7 +796,7 @@ public class GameController : MonoBehaviour
                 }
             } else if (directionName == "2E")
             {
-                if (GetItemStatus("SUPPLI") == 9)
+                if (GetItemStatus("SUPPLI") == DISPOSED)
                 {
                     if (fruitsGadget)
                     {
@@ -872,7 +872,7 @@ public class GameController : MonoBehaviour
                     case 3:
                         if (cupGadget)
                         {
-                            if (GetItemStatus("NOTE") == 0)
+                            if (GetItemStatus("NOTE") == ORIGIN)
                             {
                                 baseStr = "DESK_NOTE";
                             }
@@ -897,7 +897,7 @@ public class GameController : MonoBehaviour
 
             if (sceneName == "DRAWEROPEN")
             {
-                if (GetItemStatus("HEAD") == 0)
+                if (GetItemStatus("HEAD") == ORIGIN)
                 {
                     baseStr = "DRAWEROPEN_HEAD";
 
@@ -923,7 +923,7 @@ public class GameController : MonoBehaviour
 
             if (sceneName == "FRAME")
             {
-                if (GetItemStatus("BLUEKEY") == 0)
+                if (GetItemStatus("BLUEKEY") == ORIGIN)
                 {
                     baseStr = "FRAME_KEY";
                 }
@@ -932,7 +932,7 @@ public class GameController : MonoBehaviour
 
             if (sceneName == "POT")
             {
-                if (GetItemStatus("SUPPLI")  == 9)
+                if (GetItemStatus("SUPPLI")  == DISPOSED)
                 {
 
                     baseStr = "POT_SUPPLI";
@@ -952,7 +952,7 @@ public class GameController : MonoBehaviour
 
             if (sceneName == "FLOOR")
             {
-                if (GetItemStatus("COIN") == 0)
+                if (GetItemStatus("COIN") == ORIGIN)
                 {
 
                     baseStr = "FLOOR_COIN";
@@ -962,7 +962,7 @@ public class GameController : MonoBehaviour
 
             if (sceneName == "WETFLOOR")
             {
-                if (GetItemStatus("PURPLEKEY") == 0)
+                if (GetItemStatus("PURPLEKEY") == ORIGIN)
                 {
 
                     baseStr = "WETFLOOR_KEY";
@@ -1012,7 +1012,7 @@ public class GameController : MonoBehaviour
 
             if (sceneName == "DUSTBOX")
             {
-                if (GetItemStatus("CAMERA") == 0)
+                if (GetItemStatus("CAMERA") == ORIGIN)
                 {
                     baseStr = "DUSTBOX_CAMERA";
                 }
@@ -1022,7 +1022,7 @@ public class GameController : MonoBehaviour
             {
                 if (sceneLook)
                 {
-                    if (GetItemStatus("SUPPLI") == 0)
+                    if (GetItemStatus("SUPPLI") == ORIGIN)
                     {
                         baseStr = "TWODRAWERS_UP_SUPPLI";
                     }
@@ -1035,7 +1035,7 @@ public class GameController : MonoBehaviour
 
             if (sceneName == "FOOTFLOOR")
             {
-                if (GetItemStatus("FOOT") == 0)
+                if (GetItemStatus("FOOT") == ORIGIN)
                 {
                     baseStr = "FOOTFLOOR_FOOT";
                 }
@@ -1043,7 +1043,7 @@ public class GameController : MonoBehaviour
 
             if (sceneName == "ROBOT")
             {
-                if (GetItemStatus("ORANGEKEY") == 0)
+                if (GetItemStatus("ORANGEKEY") == ORIGIN)
                 {
                     if (robotGadget)
                     {
@@ -1405,7 +1405,7 @@ public class GameController : MonoBehaviour
                     }
                     else if (CheckTouchPos(rightPos))
                     {
-                        if (GetItemStatus("BLUEKEY") == 0)
+                        if (GetItemStatus("BLUEKEY") == ORIGIN)
                         {
                             sceneName = "FRAME";
                         }
@@ -1433,7 +1433,7 @@ public class GameController : MonoBehaviour
                             if (sceneLook)
                             {
 
-                                if (GetItemStatus("ORANGEKEY") == 0)
+                                if (GetItemStatus("ORANGEKEY") == ORIGIN)
                                 {
                                     if (CheckTouchPos(robotPos))
                                     {
@@ -1491,11 +1491,11 @@ public class GameController : MonoBehaviour
                     }
                     else if (CheckTouchPos(rightPos))
                     {
-                        if (footGadget && GetItemStatus("FOOT") == 0)
+                        if (footGadget && GetItemStatus("FOOT") == ORIGIN)
                         {
                             sceneName = "FOOTFLOOR";
                         }
-                        else if (GetItemStatus("CAMERA") == 0)
+                        else if (GetItemStatus("CAMERA") == ORIGIN)
                         {
                             sceneName = "DUSTBOX";
 
@@ -1574,7 +1574,7 @@ public class GameController : MonoBehaviour
                     }
                     else if (CheckTouchPos(coinPos))
                     {
-                        if (GetItemStatus("COIN") == 0 && !redDoorOpen)
+                        if (GetItemStatus("COIN") == ORIGIN && !redDoorOpen)
                         {
                             sceneName = "FLOOR";
                         }
@@ -1594,7 +1594,7 @@ public class GameController : MonoBehaviour
                     }
                     else if (CheckTouchPos(rightPos))
                     {
-                        if (GetItemStatus("BLUEKEY") == 0)
+                        if (GetItemStatus("BLUEKEY") == ORIGIN)
                         {
                             sceneName = "ORANGEFRAME";
                         }
@@ -1607,7 +1607,7 @@ public class GameController : MonoBehaviour
                     {
                         if (barrelGadget)
                         {
-                            if (GetItemStatus("PURPLEKEY") == 0)
+                            if (GetItemStatus("PURPLEKEY") == ORIGIN)
                             {
 
                                 sceneName = "WETFLOOR";
@@ -1641,7 +1641,7 @@ public class GameController : MonoBehaviour
                     }
                     else if (CheckTouchPos(chestPos))
                     {
-                        if (GetItemStatus("HEAD") == 0)
+                        if (GetItemStatus("HEAD") == ORIGIN)
                         {
                             if (drawerLock)
                             {
@@ -1658,14 +1658,14 @@ public class GameController : MonoBehaviour
                     }
                     else if (CheckTouchPos(drawersPos))
                     {
-                        if (GetItemStatus("SUPPLI") == 0)
+                        if (GetItemStatus("SUPPLI") == ORIGIN)
                         {
                             sceneName = "TWODRAWERS";
                         }
                     }
                     else if (CheckTouchPos(potPos))
                     {
-                        if (GetItemStatus("SUPPLI") != 9)
+                        if (GetItemStatus("SUPPLI") != DISPOSED)
                         {
                             sceneName = "POT";
                         }
@@ -1675,7 +1675,7 @@ public class GameController : MonoBehaviour
                 {
                     if (CheckTouchPos(deskPos))
                     {
-                        if (GetItemStatus("NOTE") == 0)
+                        if (GetItemStatus("NOTE") == ORIGIN)
                         {
                             sceneName = "DESK";
                         }
@@ -1775,7 +1775,7 @@ public class GameController : MonoBehaviour
                                 {
                                     nowTips = 1;
                                 }
-                                else if (GetItemStatus("BLUEKEY") == 0)
+                                else if (GetItemStatus("BLUEKEY") == ORIGIN)
                                 {
                                     nowTips = 2;
                                 }
@@ -1783,7 +1783,7 @@ public class GameController : MonoBehaviour
                                 {
                                     nowTips = 3;
                                 }
-                                else if (GetItemStatus("SUPPLI") != 9)
+                                else if (GetItemStatus("SUPPLI") != DISPOSED)
                                 {
                                     nowTips = 4;
                                 }
@@ -1799,11 +1799,11 @@ public class GameController : MonoBehaviour
                                 {
                                     nowTips = 7;
                                 }
-                                else if (GetItemStatus("FOOT") == 0)
+                                else if (GetItemStatus("FOOT") == ORIGIN)
                                 {
                                     nowTips = 8;
                                 }
-                                else if (GetItemStatus("HAMMER") == 0)
+                                else if (GetItemStatus("HAMMER") == ORIGIN)
                                 {
                                     nowTips = 9;
                                 }
@@ -1811,7 +1811,7 @@ public class GameController : MonoBehaviour
                                 {
                                     nowTips = 10;
                                 }
-                                else if (GetItemStatus("COIN") == 0)
+                                else if (GetItemStatus("COIN") == ORIGIN)
                                 {
                                     nowTips = 11;
                                 }
@@ -1835,7 +1835,7 @@ public class GameController : MonoBehaviour
 
                     if (CheckTouchPos(allPos))
                     {
-                        if (GetItemStatus("HEAD") == 0)
+                        if (GetItemStatus("HEAD") == ORIGIN)
                         {
                             GotItemProcedure("HEAD", true);
                             return;
@@ -1867,7 +1867,7 @@ public class GameController : MonoBehaviour
                 {
                     if (CheckTouchPos(allPos))
                     {
-                        if (GetItemStatus("PURPLEKEY") == 0)
+                        if (GetItemStatus("PURPLEKEY") == ORIGIN)
                         {
                             GotItemProcedure("PURPLEKEY", true);
                             return;
@@ -1925,7 +1925,7 @@ public class GameController : MonoBehaviour
                             else
                             {
                                 cupUp = 0;
-                                if (GetItemStatus("NOTE") == 0)
+                                if (GetItemStatus("NOTE") == ORIGIN)
                                 {
                                     GotItemProcedure("NOTE", true);
                                     return;
@@ -2053,13 +2053,13 @@ public class GameController : MonoBehaviour
 
                 if (sceneName == "GAME")
                 {
-                    if (GetItemStatus("COIN") == 9)
+                    if (GetItemStatus("COIN") == DISPOSED)
                     {
                         if (CheckTouchPos(leftArrowPos))
                         {
                             StartCoroutine(MomentAnime("CloseUp/GAME_LEFT", 0.3f));
                             gameSwitchSound.Play();
-                            if (GetItemStatus("COIN") == 9 && gameProcess <= 4)
+                            if (GetItemStatus("COIN") == DISPOSED && gameProcess <= 4)
                             {
                                 StartCoroutine(GameAnime());
                             }
@@ -2070,7 +2070,7 @@ public class GameController : MonoBehaviour
                         {
                             StartCoroutine(MomentAnime("CloseUp/GAME_RED", 0.3f));
                             gameSwitchSound.Play();
-                            if (GetItemStatus("COIN") == 9 && gameProcess <= 4)
+                            if (GetItemStatus("COIN") == DISPOSED && gameProcess <= 4)
                             {
                                 StartCoroutine(GameAnime());
                             }
@@ -2081,7 +2081,7 @@ public class GameController : MonoBehaviour
                         {
                             StartCoroutine(MomentAnime("CloseUp/GAME_RIGHT", 0.3f));
                             gameSwitchSound.Play();
-                            if (GetItemStatus("COIN") == 9 && gameProcess <= 4)
+                            if (GetItemStatus("COIN") == DISPOSED && gameProcess <= 4)
                             {
                                 StartCoroutine(GameAnime());
                             }
@@ -2094,14 +2094,14 @@ public class GameController : MonoBehaviour
                     {
                         if (hotItemName == "COIN")
                         {
-                            SetItemStatus("COIN", 9, true);
+                            SetItemStatus("COIN", DISPOSED, true);
                             SaveData();
                             StartCoroutine(MomentAnime("CloseUp/GAME_COIN", 0.3f));
                             unlock2Sound.Play();
                             return;
 
                         }
-                        else if (GetItemStatus("COIN") == 2)
+                        else if (GetItemStatus("COIN") == PLACED)
                         {
                             gameProcess = 0;
                             GotItemProcedure("COIN", true);
@@ -2120,7 +2120,7 @@ public class GameController : MonoBehaviour
                     if (CheckTouchPos(centerPos))
                     {
 
-                        if (GetItemStatus("BLUEKEY") == 0)
+                        if (GetItemStatus("BLUEKEY") == ORIGIN)
                         {
                             GotItemProcedure("BLUEKEY", true);
                             return;
@@ -2134,7 +2134,7 @@ public class GameController : MonoBehaviour
                     {
                         if (hotItemName == "SUPPLI")
                         {
-                            SetItemStatus("SUPPLI", 9, true);
+                            SetItemStatus("SUPPLI", DISPOSED, true);
                             sceneChangeSound.Play();
                             SetScene();
                             SaveData();
@@ -2149,7 +2149,7 @@ public class GameController : MonoBehaviour
                     {
                         if (sceneLook)
                         {
-                            if (CheckTouchPos(centerPos) && GetItemStatus("SUPPLI") == 0)
+                            if (CheckTouchPos(centerPos) && GetItemStatus("SUPPLI") == ORIGIN)
                             {
                                 GotItemProcedure("SUPPLI", true);
                                 return;
@@ -2173,7 +2173,7 @@ public class GameController : MonoBehaviour
                 {
                     if (CheckTouchPos(centerPos))
                     {
-                        if (GetItemStatus("COIN") == 0)
+                        if (GetItemStatus("COIN") == ORIGIN)
                         {
                             GotItemProcedure("COIN", true);
                             return;
@@ -2264,7 +2264,7 @@ public class GameController : MonoBehaviour
                     if (CheckTouchPos(centerPos))
                     {
 
-                        if (GetItemStatus("CAMERA") == 0)
+                        if (GetItemStatus("CAMERA") == ORIGIN)
                         {
                             GotItemProcedure("CAMERA", true);
                             return;
@@ -2277,7 +2277,7 @@ public class GameController : MonoBehaviour
                     if (CheckTouchPos(allPos))
                     {
 
-                        if (GetItemStatus("FOOT") == 0)
+                        if (GetItemStatus("FOOT") == ORIGIN)
                         {
                             GotItemProcedure("FOOT", true);
                             return;
@@ -2292,7 +2292,7 @@ public class GameController : MonoBehaviour
                         if (CheckTouchPos(mouthPos))
                         {
 
-                            if (robotGadget && GetItemStatus("ORANGEKEY") == 0)
+                            if (robotGadget && GetItemStatus("ORANGEKEY") == ORIGIN)
                             {
                                 GotItemProcedure("ORANGEKEY", true);
                                 return;
@@ -2619,7 +2619,7 @@ public class GameController : MonoBehaviour
             yield return new WaitForSeconds(1.0f);
             gameGadget = true;
             gameProcess++;
-            SetItemStatus("COIN", 2, true);
+            SetItemStatus("COIN", PLACED, true);
             gameOverSound.Play();
             disabledUI = false;
             SetScene();
@@ -2919,7 +2919,7 @@ public class GameController : MonoBehaviour
         currentItemName = str;
         hotItemName = "BLANK";
         itemMode = true;
-        SetItemStatus(str, 1, true);
+        SetItemStatus(str, OWNED, true);
     }
 
     public void SetItemStatus(string itemName, int val, bool clearSelect)
@@ -3217,7 +3217,7 @@ public class GameController : MonoBehaviour
         ClearOwnItems();
         for (int i = 0; i < item.Length; i++)
         {
-            if (item[i].itemStatus == 1)
+            if (item[i].itemStatus == OWNED)
             {
                 for (int j = 0; j < ownItem.Length; j++)
                 {
