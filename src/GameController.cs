@@ -387,7 +387,6 @@ public class GameController : MonoBehaviour
             // TouchPoint
 
             touchPos = Input.mousePosition;
-            touchPos = Input.mousePosition;
             Debug.Log("X= " + touchPos.x + " Y= " + touchPos.y);
 
             if (informationMode)
@@ -2397,7 +2396,7 @@ public class GameController : MonoBehaviour
         disabledUI = true;
 
         cameraSound.Play();
-        time = fadetime = 0.5f; ;
+        time = fadetime = 0.5f;
         fadingAlpha = 1.0f;
         fadingSprite.sprite = Resources.Load<Sprite>("ETC/WHITE");
         fadingSprite.material.color = new Color(1.0f, 1.0f, 1.0f, fadingAlpha);
@@ -2955,7 +2954,6 @@ public class GameController : MonoBehaviour
         {
             time -= Time.deltaTime;
             yield return new WaitForSeconds(Time.deltaTime);
-            float alpha = time / fadetime;
             fadingAlpha = time / fadetime;
             fadingSprite.material.color = new Color(1.0f, 1.0f, 1.0f, fadingAlpha);
         }

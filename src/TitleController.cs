@@ -151,7 +151,6 @@ public class TitleController : MonoBehaviour
 			// Acts when the button is released; by default Unity also reports a single touch as
 			// mouse button 0.
 			touchPos = Input.mousePosition;
-			touchPos = Input.mousePosition;
 			Debug.Log ("X= " + touchPos.x + " Y= " + touchPos.y);
 			CheckAction();
 	}
