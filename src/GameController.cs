@@ -2701,9 +2701,9 @@ public class GameController : MonoBehaviour
     }
 
 
-    IEnumerator MomentAnime(string SceneName, float tm)
+    IEnumerator MomentAnime(string imgName, float tm)
     {
-        SetSceneImage(SceneName, 8);
+        SetSceneImage(imgName, 8);
         yield return new WaitForSeconds(tm);
         SetScene();
     }

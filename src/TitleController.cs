@@ -294,8 +294,8 @@ if(nowLanguage && instImage.activeSelf){
 /// <summary>
 /// Flashes a pressed sprite on OW3 for tm seconds, e.g. NEW_ON for 0.2 seconds, then clears it.
 /// </summary>
-IEnumerator MomentAnime(string SceneName,float tm){
-ow3Sprite.sprite = Resources.Load<Sprite> (SceneName);
+IEnumerator MomentAnime(string imgName,float tm){
+ow3Sprite.sprite = Resources.Load<Sprite> (imgName);
 yield return new WaitForSeconds(tm);
 ow3Sprite.sprite = null;
 }
